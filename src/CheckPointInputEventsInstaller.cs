@@ -1,5 +1,3 @@
-using ST.Scene.FrameworksAndDrivers;
-using ST.Scenes.InterfaceAdapters;
 using ST.Stage.FrameworksAndDrivers;
 using ST.Stage.FrameworksAndDrivers.Repository;
 using UnityEngine;
@@ -14,6 +12,7 @@ namespace ST.Scenes.Installer
         public StagePositionInformation _stagePositionInformation;
         public override void InstallBindings()
         {
+            InstallInputEvent(Container);
         }
 
         /// <summary>
@@ -22,7 +21,8 @@ namespace ST.Scenes.Installer
         /// </summary>
         public void InstallInputEvent(DiContainer diContainer)
         {
-
+            diContainer.BindInstance(popUpUI);
+            diContainer.BindInstance(_stagePositionInformation);
         }
     }
 }

@@ -12,7 +12,7 @@ namespace ST.Scenes.Installer
 
         public override void InstallBindings()
         {
-
+            Container.BindInstance(checkPointMenuInteractor);
         }
     }
 }

@@ -17,6 +17,8 @@ namespace ST.Scenes.Installer
 
         public override void InstallBindings()
         {
+            Container.InstantiatePrefab(fadeCanvasPrefab);
+            Container.BindInstance(fadeView);
         }
     }
 }

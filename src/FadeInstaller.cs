@@ -14,7 +14,7 @@ namespace ST.Scenes.Installer
         /// </summary>
         public override void InstallBindings()
         {
-
+            Container.BindInstance(fadeImage);
         }
     }
 }

@@ -10,6 +10,7 @@ namespace ST.Scenes.Installer
 
         public override void InstallBindings()
         {
+            Container.BindInstance(_uiViewFade);
         }
 
         /// <summary>
@@ -17,10 +18,12 @@ namespace ST.Scenes.Installer
         /// </summary>
         public void InstallPlayerSceneTransition(DiContainer subContainer)
         {
+            InstallWarpPlayer(subContainer);
         }
 
         private void InstallWarpPlayer(DiContainer subContainer)
         {
+            subContainer.BindInstance(_warpFade);
         }
     }
 }

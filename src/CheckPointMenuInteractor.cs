@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ST.Stage.FrameworksAndDrivers
+{
+    public class CheckPointMenuInteractor : MonoBehaviour
+    {
+    }
+}

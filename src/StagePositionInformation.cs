@@ -1,0 +1,8 @@
+using UnityEngine;
+
+namespace ST.Stage.FrameworksAndDrivers.Repository
+{
+    public class StagePositionInformation : MonoBehaviour
+    {
+    }
+}
