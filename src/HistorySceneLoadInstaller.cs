@@ -23,7 +23,7 @@ namespace ST.Scenes.Installer
 			IntPtr exc = default;
 			// The method is resolved against the object's runtime class, so an override in a
 			// native subclass runs instead of this class's body.
-			var returnValue = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
 			// A native exception comes back in exc and is rethrown here as a managed one.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
@@ -36,7 +36,7 @@ namespace ST.Scenes.Installer
 			// The chained constructor has already allocated the native object; this runs its
 			// native constructor.
 			IntPtr exc = default;
-			var returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 

@@ -21,7 +21,7 @@ namespace ST.Scenes.Installer
 			IntPtr exc = default;
 			// Uses a virtual lookup on the runtime class, so a derived native installer's bindings
 			// are the ones installed.
-			var returnValue = IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -31,7 +31,7 @@ namespace ST.Scenes.Installer
 		public unsafe ProjectContextInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ProjectContextInstaller>.NativeClassPtr))
 		{
 			IntPtr exc = default;
-			var returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
 			// Any exception thrown by the native constructor surfaces here, after the native
 			// object already exists.
 			Il2CppException.RaiseExceptionIfNecessary(exc);

@@ -21,7 +21,7 @@ namespace ST.Scenes.Installer
 			IntPtr exc = default;
 			// Invokes the method handle directly, with no virtual lookup, unlike the installers'
 			// InstallBindings.
-			var returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Return_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Return_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
 			// Exceptions raised inside the native Return are rethrown here as managed exceptions.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
@@ -32,7 +32,7 @@ namespace ST.Scenes.Installer
 		public unsafe ReturnStageSelect() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ReturnStageSelect>.NativeClassPtr))
 		{
 			IntPtr exc = default;
-			var returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
