@@ -23,7 +23,7 @@ namespace ST.Scenes.Installer
 			IntPtr exc = default;
 			// The method is resolved against the object's runtime class, so an override in a
 			// native subclass runs instead of this class's body.
-			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			// A native exception comes back in exc and is rethrown here as a managed one.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
@@ -36,7 +36,7 @@ namespace ST.Scenes.Installer
 			// The chained constructor has already allocated the native object; this runs its
 			// native constructor.
 			IntPtr exc = default;
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -59,7 +59,7 @@ namespace ST.Scenes.Installer
 		{
 			get
 			{
-				var fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__image));
+				var fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__image));
 				var result = *(IntPtr*)fieldPtr;
 				// A zero pointer reads as null. Otherwise every read builds a new wrapper around
 				// the same native object.
@@ -70,7 +70,7 @@ namespace ST.Scenes.Installer
 				var thisPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// The write goes through the GC write barrier so the collector tracks the stored
 				// reference.
-				IL2CPP.il2cpp_gc_wbarrier_set_field(thisPtr, (IntPtr)((byte*)thisPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__image)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(thisPtr, (IntPtr)((byte*)thisPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__image)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 

@@ -21,7 +21,7 @@ namespace ST.Scenes.Installer
 			IntPtr exc = default;
 			// Uses a virtual lookup on the runtime class, so a derived native installer's bindings
 			// are the ones installed.
-			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -31,7 +31,7 @@ namespace ST.Scenes.Installer
 		public unsafe ProjectContextInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ProjectContextInstaller>.NativeClassPtr))
 		{
 			IntPtr exc = default;
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			// Any exception thrown by the native constructor surfaces here, after the native
 			// object already exists.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
@@ -60,7 +60,7 @@ namespace ST.Scenes.Installer
 		{
 			get
 			{
-				var fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_projectContext));
+				var fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_projectContext));
 				var result = *(IntPtr*)fieldPtr;
 				// Null when the native field is empty, otherwise a fresh wrapper on each call.
 				return (result == IntPtr.Zero) ? null : new global::Zenject.ProjectContext(result);
@@ -70,7 +70,7 @@ namespace ST.Scenes.Installer
 				var thisPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// The new value is stored through the write barrier rather than as a raw pointer
 				// write.
-				IL2CPP.il2cpp_gc_wbarrier_set_field(thisPtr, (IntPtr)((byte*)thisPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_projectContext)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(thisPtr, (IntPtr)((byte*)thisPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr_projectContext)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 

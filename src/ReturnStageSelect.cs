@@ -21,7 +21,7 @@ namespace ST.Scenes.Installer
 			IntPtr exc = default;
 			// Invokes the method handle directly, with no virtual lookup, unlike the installers'
 			// InstallBindings.
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Return_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_Return_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			// Exceptions raised inside the native Return are rethrown here as managed exceptions.
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
@@ -32,7 +32,7 @@ namespace ST.Scenes.Installer
 		public unsafe ReturnStageSelect() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<ReturnStageSelect>.NativeClassPtr))
 		{
 			IntPtr exc = default;
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -61,7 +61,7 @@ namespace ST.Scenes.Installer
 		{
 			get
 			{
-				var fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageBase));
+				var fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageBase));
 				var result = *(IntPtr*)fieldPtr;
 				// Returns null for an empty field. Otherwise it returns a new wrapper that shares
 				// the native object.
@@ -72,7 +72,7 @@ namespace ST.Scenes.Installer
 				var thisPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 				// Stored through the GC write barrier so the collector tracks the interactor and
 				// stage references.
-				IL2CPP.il2cpp_gc_wbarrier_set_field(thisPtr, (IntPtr)((byte*)thisPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageBase)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(thisPtr, (IntPtr)((byte*)thisPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageBase)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 
@@ -80,14 +80,14 @@ namespace ST.Scenes.Installer
 		{
 			get
 			{
-				var fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInitializeInteractor));
+				var fieldPtr = (IntPtr)((byte*)IL2CPP.Il2CppObjectBaseToPtrNotNull(this) + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInitializeInteractor));
 				var result = *(IntPtr*)fieldPtr;
 				return (result == IntPtr.Zero) ? null : new StageInitializeInteractor(result);
 			}
 			set
 			{
 				var thisPtr = IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
-				IL2CPP.il2cpp_gc_wbarrier_set_field(thisPtr, (IntPtr)((byte*)thisPtr + (int)IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInitializeInteractor)), IL2CPP.Il2CppObjectBaseToPtr(value));
+				IL2CPP.il2cpp_gc_wbarrier_set_field(thisPtr, (IntPtr)((byte*)thisPtr + IL2CPP.il2cpp_field_get_offset(NativeFieldInfoPtr__stageInitializeInteractor)), IL2CPP.Il2CppObjectBaseToPtr(value));
 			}
 		}
 

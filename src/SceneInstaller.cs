@@ -21,7 +21,7 @@ namespace ST.Scenes.Installer
 			IntPtr exc = default;
 			// Dispatches virtually on the runtime class, so a native override of InstallBindings
 			// is the one that runs.
-			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(IL2CPP.il2cpp_object_get_virtual_method(IL2CPP.Il2CppObjectBaseToPtr(this), NativeMethodInfoPtr_InstallBindings_Public_Virtual_Void_0), IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
@@ -33,7 +33,7 @@ namespace ST.Scenes.Installer
 			IL2CPP.Il2CppObjectBaseToPtrNotNull(this);
 			IntPtr exc = default;
 			// The method takes no arguments, so a null argument array is passed.
-			var returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SearchWhereIsSceneInstaller_Private_Scene_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			var returnValue = IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr_SearchWhereIsSceneInstaller_Private_Scene_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 			// Scene is a value type, so the native result arrives boxed. Unboxing and
 			// dereferencing copies it into the returned struct.
@@ -46,7 +46,7 @@ namespace ST.Scenes.Installer
 		public unsafe SceneInstaller() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<SceneInstaller>.NativeClassPtr))
 		{
 			IntPtr exc = default;
-			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)null, ref exc);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, ref exc);
 			Il2CppException.RaiseExceptionIfNecessary(exc);
 		}
 
